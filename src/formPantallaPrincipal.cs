@@ -498,7 +498,7 @@ namespace BrinoZa
                 else
                 {
                     me_2 = System.Convert.ToString(System.Convert.ToInt16(me_2) - 1);
-                    if (me_2 == "01")
+                    if (me_2 == "1")
                     {
                         me_2 = "12";
                         me_inpc = me_2;
