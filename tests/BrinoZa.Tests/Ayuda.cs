@@ -56,8 +56,8 @@ namespace BrinoZa.Tests
                 throw new Exception(m_error.Message, m_error);
         }
 
-        //Cierra cada cuadro de mensaje que aparece mientras corre la accion y devuelve sus textos
-        public static List<string> Mensajes(Action accion)
+        //Cierra cada cuadro de mensaje que aparece mientras corre la accion (y hasta ver los esperados) y devuelve sus textos
+        public static List<string> Mensajes(Action accion, int esperados = 0)
         {
             List<string> m_textos = new List<string>();
             HashSet<Form> m_vistos = new HashSet<Form>();
@@ -72,7 +72,11 @@ namespace BrinoZa.Tests
                     }
             };
             m_reloj.Start();
-            try { accion(); }
+            try
+            {
+                accion();
+                Esperar(() => m_textos.Count >= esperados);
+            }
             finally { m_reloj.Dispose(); }
             return m_textos;
         }
