@@ -34,6 +34,12 @@ namespace BrinoZa.Tests
         }
 
         [Fact]
+        public void GetSHA1_da_40_digitos_hexadecimales_en_minusculas()
+        {
+            Assert.Equal("a9993e364706816aba3e25717850c26c9cd0d89d", function.GetSHA1("abc"));
+        }
+
+        [Fact]
         public void Activar_y_Solicitar_muestran_su_panel()
         {
             Ayuda.Ui(() =>

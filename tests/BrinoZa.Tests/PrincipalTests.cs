@@ -136,6 +136,12 @@ namespace BrinoZa.Tests
                 Ayuda.Evento(m_final, "OnLeave", System.EventArgs.Empty);
                 Assert.Equal("10/01/2020", m_inicial.Text);
                 Assert.Equal("15/06/2020", m_final.Text);
+                m_final.Text = "1-6-2020";
+                Ayuda.Evento(m_final, "OnLeave", System.EventArgs.Empty);
+                Assert.Equal("", m_final.Text);
+                m_final.Text = "1/6/2020";
+                Ayuda.Evento(m_final, "OnLeave", System.EventArgs.Empty);
+                Assert.Equal("01/06/2020", m_final.Text);
 
                 m_importe.Text = " ";
                 Ayuda.Evento(m_importe, "OnLeave", System.EventArgs.Empty);
