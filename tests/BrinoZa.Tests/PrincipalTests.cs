@@ -31,6 +31,14 @@ namespace BrinoZa.Tests
             return Ayuda.Mensajes(() => Ayuda.Clic(forma, "b_calcular"));
         }
 
+        //Escribe el texto en el campo y sale de el; devuelve lo que queda escrito
+        static string Salir(TextBox campo, string texto)
+        {
+            campo.Text = texto;
+            Ayuda.Evento(campo, "OnLeave", System.EventArgs.Empty);
+            return campo.Text;
+        }
+
         static string[] Resultado(formPantallaPrincipal forma)
         {
             return new[] { "t_actualizacion", "t_recargo", "t_importe_final" }.Select(m_campo => Ayuda.Control<TextBox>(forma, m_campo).Text).ToArray();
@@ -132,25 +140,14 @@ namespace BrinoZa.Tests
                 TextBox m_importe = Ayuda.Control<TextBox>(m_forma, "t_importe");
                 m_inicial.Text = "10012020";
                 Ayuda.Enter(m_inicial);
-                m_final.Text = "15062020";
-                Ayuda.Evento(m_final, "OnLeave", System.EventArgs.Empty);
                 Assert.Equal("10/01/2020", m_inicial.Text);
-                Assert.Equal("15/06/2020", m_final.Text);
-                m_final.Text = "1-6-2020";
-                Ayuda.Evento(m_final, "OnLeave", System.EventArgs.Empty);
-                Assert.Equal("", m_final.Text);
-                m_final.Text = "1/6/2020";
-                Ayuda.Evento(m_final, "OnLeave", System.EventArgs.Empty);
-                Assert.Equal("01/06/2020", m_final.Text);
+                Assert.Equal("15/06/2020", Salir(m_final, "15062020"));
+                Assert.Equal("", Salir(m_final, "1-6-2020"));
+                Assert.Equal("01/06/2020", Salir(m_final, "1/6/2020"));
 
-                m_importe.Text = " ";
-                Ayuda.Evento(m_importe, "OnLeave", System.EventArgs.Empty);
-                Assert.Equal("0.00", m_importe.Text);
-                m_importe.Text = "1500";
-                Ayuda.Evento(m_importe, "OnLeave", System.EventArgs.Empty);
-                Assert.Equal("1500.00", m_importe.Text);
-                m_importe.Text = "mil";
-                Assert.Single(Ayuda.Mensajes(() => Ayuda.Evento(m_importe, "OnLeave", System.EventArgs.Empty)));
+                Assert.Equal("0.00", Salir(m_importe, " "));
+                Assert.Equal("1500.00", Salir(m_importe, "1500"));
+                Assert.Single(Ayuda.Mensajes(() => Salir(m_importe, "mil")));
                 Assert.Equal("0.00", m_importe.Text);
             });
         }
