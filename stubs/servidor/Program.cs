@@ -29,12 +29,13 @@ namespace Servidor
                 {
                     //Linea de peticion (GET http://servidor/ruta?consulta HTTP/1.1) y encabezados
                     StreamReader m_lector = new StreamReader(m_flujo, Encoding.ASCII);
-                    string m_peticion = m_lector.ReadLine();
+                    string m_peticion = m_lector.ReadLine() ?? "";
                     while (!string.IsNullOrEmpty(m_lector.ReadLine())) { }
-                    if (m_peticion == null || m_peticion.Split(' ').Length < 3)
+                    string[] m_partes = m_peticion.Split(' ');
+                    if (m_partes.Length < 3)
                         continue;
                     Console.WriteLine(m_peticion);
-                    Responder(m_flujo, new Uri(new Uri("http://127.0.0.1/"), m_peticion.Split(' ')[1]), args[1]);
+                    Responder(m_flujo, new Uri(new Uri("http://127.0.0.1/"), m_partes[1]), args[1]);
                 }
             }
         }
