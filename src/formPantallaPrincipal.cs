@@ -294,7 +294,7 @@ namespace BrinoZa
                     //validamos que exiten registros
                     if (dtm_c.Rows.Count > 0)
                     {
-                        System.Windows.Forms.MessageBox.Show("INPC actualizados de manera correcta.", Globales.mp_titulo, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        System.Windows.Forms.MessageBox.Show("INPC actualizados de manera correcta.", Globales.mp_titulo, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                         string ano_inicio = "";
                         string ano_fin = "";
@@ -373,7 +373,7 @@ namespace BrinoZa
         {
             string ao_1 = "", me_1 = "", ao_2 = "", me_2 = "", inp_i = "", inp_f = "", vap_i = "", vap_f = "", me_inpc = "", cuatrotemest_f = "", sQuery = "";
             bool cuatrotimestre_f = false;
-            if (Convert.ToInt32(Convert.ToDateTime(this.t_fecha_final.Text).ToString("yyyyMM")) > 201807 && Convert.ToInt32(Convert.ToDateTime(this.t_fecha_final.Text).ToString("yyyyMM")) < 201807)
+            if (Convert.ToInt32(Convert.ToDateTime(this.t_fecha_final.Text).ToString("yyyyMM")) > 201807 && Convert.ToInt32(Convert.ToDateTime(this.t_fecha_final.Text).ToString("yyyyMM")) < 201812)
             {
                 cuatrotimestre_f = true;
             }
@@ -622,7 +622,7 @@ namespace BrinoZa
                             meses = meses - 1;
                         }
 
-                        double ff_1 = meses * 0.0143;
+                        double ff_1 = meses * 0.0147;
 
                         double actu = 0;
 

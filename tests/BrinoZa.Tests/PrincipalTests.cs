@@ -72,6 +72,13 @@ namespace BrinoZa.Tests
                 Assert.Empty(Calcular(m_forma, "1000.00", "10/01/2020", "15/06/2020"));
                 //6 meses: 0.0882 de recargo sobre importe y actualizacion (factor 1.25)
                 Assert.Equal(new[] { "250.00", "110.25", "1360.25" }, Resultado(m_forma));
+
+                //Agosto a noviembre de 2018: actualizacion hasta junio de 2018 (1.1) mas la del INPC sobre 99.909 (1.25)
+                Inpc(201712, 201712, "100.000");
+                Inpc(201806, 201806, "110.000");
+                Inpc(201808, 201808, "124.887");
+                Assert.Empty(Calcular(m_forma, "1000.00", "10/01/2018", "05/09/2018"));
+                Assert.Equal(new[] { "350.00", "158.76", "1508.76" }, Resultado(m_forma));
             });
         }
 
@@ -86,8 +93,8 @@ namespace BrinoZa.Tests
                 Inpc(202012, 202012, "125.000");
                 formPantallaPrincipal m_forma = Principal();
                 Assert.Equal(new[] { "Se esta trabajando con el INPC de Diciembre del año 2020." }, Calcular(m_forma, "1000.00", "10/01/2020", "15/02/2021"));
-                //14 meses: 0.2002 de recargo
-                Assert.Equal(new[] { "250.00", "250.25", "1500.25" }, Resultado(m_forma));
+                //14 meses: 0.2058 de recargo, la misma tasa de 1.47% mensual
+                Assert.Equal(new[] { "250.00", "257.25", "1507.25" }, Resultado(m_forma));
             });
         }
 
